@@ -12,6 +12,7 @@ namespace MegaSearch
             MainForm = sf;
             MyForm = mf;
             timer.Tick += new EventHandler(timer_Tick);
+            MyForm.FormClosed += new FormClosedEventHandler(MyForm_FormClosed);
             timer.Interval = 50;
             timer.Enabled = true;
         }
@@ -30,7 +31,12 @@ namespace MegaSearch
                 timer.Dispose();
                 MyForm.Show();
                 MainForm.Close();
+                MainForm = null;
             }
+        }
+        private void MyForm_FormClosed(Object sender, FormClosedEventArgs e)
+        {
+            ExitThread();
         }
         /// <summary>
         /// Left empty so closing the splash, which is MainForm, does not end the message loop; the
