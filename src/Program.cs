@@ -23,9 +23,7 @@ namespace MegaSearch
             // constructor, so only later launches see false.
             if (m.WaitOne(0, false))
             {
-            MyApplicationContext context;
-            context = new MyApplicationContext(new Form1(), new Splash());
-            Application.Run(context);
+                Application.Run(new MyApplicationContext(new Form1(), new Splash()));
             }
             else
 
