@@ -20,7 +20,7 @@ namespace MegaSearch
         {
             // Each tick lengthens the interval by 50 ms, so the bar gets nine steps of 10 before
             // the interval reaches 500.
-            if (!(timer.Interval == 500))
+            if (timer.Interval != 500)
             {
                 timer.Interval += 50;
                 ((Splash)MainForm).progressBar1.Value += 10;
