@@ -9,7 +9,7 @@ namespace MegaSearch
         /// <summary>
         /// Held in a static field so the mutex stays alive for as long as Run is executing.
         /// </summary>
-        private static System.Threading.Mutex m = new System.Threading.Mutex(true, "MeGaSearch");
+        private static System.Threading.Mutex mutex = new System.Threading.Mutex(true, "MeGaSearch");
 
         [STAThread]
         static void Main()
@@ -21,7 +21,7 @@ namespace MegaSearch
 
             // The zero timeout returns at once. The first process already owns the mutex from its
             // constructor, so only later launches see false.
-            if (m.WaitOne(0, false))
+            if (mutex.WaitOne(0, false))
             {
                 Application.Run(new MyApplicationContext(new Form1(), new Splash()));
             }
